@@ -30,7 +30,7 @@ namespace DalteVo.Kestrel
 				// A cached model is returned as is; otherwise it is worked out from the field
 				// codes and stored, so a set of fields that changes later does not change the
 				// model.
-				if (model != KestrelModel.None)
+				if (model != KestrelModel.NotSet)
 					return model;
 
 				// Needs intervalSet to be set, or this throws NullReferenceException.

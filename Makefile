@@ -1,0 +1,5 @@
+# make test: builds everything and runs the tests.
+test:
+	xvfb-run -a dotnet test DalteVo.Kestrel.slnx
+
+.PHONY: test
