@@ -9,6 +9,11 @@ METER_STAND_IN = python3 stubs/kestrel_device.py $(PORT) stubs/kestrel-memory.cs
 test: $(SHIM)
 	LD_PRELOAD=$(SHIM) xvfb-run -a dotnet test DalteVo.Kestrel.slnx
 
+run: $(SHIM)
+	dotnet build 001_DalteVoKestrelCommunicator/src
+	$(METER_STAND_IN) & trap "kill $$!" EXIT; \
+	LD_PRELOAD=$(SHIM) mono 001_DalteVoKestrelCommunicator/src/bin/Debug/net48/DalteVo.Kestrel.Communicator.exe
+
 example: $(SHIM)
 	dotnet build examples/KestrelExample
 	$(METER_STAND_IN) & trap "kill $$!" EXIT; sleep 1; \
@@ -17,4 +22,4 @@ example: $(SHIM)
 $(SHIM): stubs/ptyserial.c
 	gcc -shared -fPIC -o $@ $< -ldl
 
-.PHONY: test example
+.PHONY: test run example

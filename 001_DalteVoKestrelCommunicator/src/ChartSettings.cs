@@ -60,7 +60,7 @@ namespace DalteVo.Kestrel.Communicator {
                 // Index 2 is "Date/Time".
                 this.comboDateTimeFormat.SelectedIndex = 2;
                 this.numCharts.Value = 3;
-                this.comboChart1Left.Text = KestrelProperties.FullNameFromProperty(KestrelProperty.Speed);
+                this.comboChart1Left.Text = KestrelProperties.FullNameFromProperty(KestrelProperty.WindSpeed);
                 this.comboChart2Left.Text = KestrelProperties.FullNameFromProperty(KestrelProperty.Temperature);
                 // Models not listed leave the third chart's left axis unselected; RenderChart then
                 // falls back to "None".
@@ -73,13 +73,13 @@ namespace DalteVo.Kestrel.Communicator {
                         this.comboChart3Left.Text = KestrelProperties.FullNameFromProperty (KestrelProperty.WindChill);
                         break;
                     case KestrelModel.KNV:
-                        this.comboChart3Left.Text = KestrelProperties.FullNameFromProperty (KestrelProperty.ElevationDistance);
+                        this.comboChart3Left.Text = KestrelProperties.FullNameFromProperty (KestrelProperty.Altitude);
                         break;
                     case KestrelModel.K4500:
-                        this.comboChart3Left.Text = KestrelProperties.FullNameFromProperty(KestrelProperty.DewpointTemperature);
+                        this.comboChart3Left.Text = KestrelProperties.FullNameFromProperty(KestrelProperty.Dewpoint);
                         break;
                     case KestrelModel.KHP:
-                        this.comboChart3Left.Text = KestrelProperties.FullNameFromProperty(KestrelProperty.StationPressure);
+                        this.comboChart3Left.Text = KestrelProperties.FullNameFromProperty(KestrelProperty.AbsolutePressure);
                         break;
                     case KestrelModel.K5500:
                         this.comboChart3Left.Text = KestrelProperties.FullNameFromProperty(KestrelProperty.RelativeHumidity);

@@ -2,8 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using DalteVo.Kestrel.IOManager;
-
 namespace DalteVo.Kestrel.Communicator
 {
     /// <summary>

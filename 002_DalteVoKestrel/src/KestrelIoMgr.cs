@@ -346,7 +346,14 @@ namespace DalteVo.Kestrel
         K4300=5,
         K4400=6,
         K4500=7,
-        K4600=8
+        K4600=8,
+        K3000=9,
+        K3500=10,
+        KNV=11,
+        KHP=12,
+        K5500=13,
+        Magnesense=14,
+        K1000=15
     };
     /// <summary>
     /// Possible values for measured properties, such as Wind Speed, Temperature, etc.
