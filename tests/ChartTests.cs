@@ -32,11 +32,6 @@ namespace DalteVo.Kestrel.Tests
 			Settings.Default.Save();
 		}
 
-		static T Find<T>(Form form, string name) where T : Control
-		{
-			return (T)form.Controls.Find(name, true)[0];
-		}
-
 		[Fact]
 		public void RenderChartDrawsTheModelsDefaultSeriesWithTheRemarksTitle()
 		{
@@ -65,9 +60,9 @@ namespace DalteVo.Kestrel.Tests
 		{
 			ChartSettings settings = new ChartSettings(memory, kestrelChart, memory.IntervalSet);
 			settings.Show();
-			Find<NumericUpDown>(settings, "numCharts").Value = 2;
-			Find<ComboBox>(settings, "comboChart1Right").SelectedItem = "Relative Humidity";
-			Find<Button>(settings, "btnSetDefault").PerformClick();
+			RealTimeTests.Find<NumericUpDown>(settings, "numCharts").Value = 2;
+			RealTimeTests.Find<ComboBox>(settings, "comboChart1Right").SelectedItem = "Relative Humidity";
+			RealTimeTests.Find<Button>(settings, "btnSetDefault").PerformClick();
 			settings.Close();
 			memory.Remarks = String.Empty;
 

@@ -18,6 +18,17 @@ namespace DalteVo.Kestrel.Communicator
         private void InitializeComponent()
         {
             this.tabMain = new System.Windows.Forms.TabControl();
+            this.tabRealTime = new System.Windows.Forms.TabPage();
+            this.flowTiles = new System.Windows.Forms.FlowLayoutPanel();
+            this.panelRealTimeControls = new System.Windows.Forms.Panel();
+            this.lblPort = new System.Windows.Forms.Label();
+            this.comboPort = new System.Windows.Forms.ComboBox();
+            this.lblInterval = new System.Windows.Forms.Label();
+            this.numInterval = new System.Windows.Forms.NumericUpDown();
+            this.btnStart = new System.Windows.Forms.Button();
+            this.btnStop = new System.Windows.Forms.Button();
+            this.btnReset = new System.Windows.Forms.Button();
+            this.lblSampleTime = new System.Windows.Forms.Label();
             this.tabData = new System.Windows.Forms.TabPage();
             this.kestrelChart = new DalteVo.Kestrel.Communicator.KestrelChart();
             this.lblRemarks = new System.Windows.Forms.Label();
@@ -25,12 +36,16 @@ namespace DalteVo.Kestrel.Communicator
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.tabMain.SuspendLayout();
+            this.tabRealTime.SuspendLayout();
+            this.panelRealTimeControls.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numInterval)).BeginInit();
             this.tabData.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabMain
             // 
+            this.tabMain.Controls.Add(this.tabRealTime);
             this.tabMain.Controls.Add(this.tabData);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabMain.Location = new System.Drawing.Point(0, 0);
@@ -38,6 +53,132 @@ namespace DalteVo.Kestrel.Communicator
             this.tabMain.SelectedIndex = 0;
             this.tabMain.Size = new System.Drawing.Size(894, 779);
             this.tabMain.TabIndex = 0;
+            // 
+            // tabRealTime
+            // 
+            this.tabRealTime.Controls.Add(this.flowTiles);
+            this.tabRealTime.Controls.Add(this.panelRealTimeControls);
+            this.tabRealTime.Location = new System.Drawing.Point(4, 22);
+            this.tabRealTime.Name = "tabRealTime";
+            this.tabRealTime.Padding = new System.Windows.Forms.Padding(3);
+            this.tabRealTime.Size = new System.Drawing.Size(886, 753);
+            this.tabRealTime.TabIndex = 0;
+            this.tabRealTime.Text = "Real Time";
+            this.tabRealTime.UseVisualStyleBackColor = true;
+            // 
+            // flowTiles
+            // 
+            this.flowTiles.AutoScroll = true;
+            this.flowTiles.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowTiles.Location = new System.Drawing.Point(3, 39);
+            this.flowTiles.Name = "flowTiles";
+            this.flowTiles.Size = new System.Drawing.Size(880, 711);
+            this.flowTiles.TabIndex = 1;
+            // 
+            // panelRealTimeControls
+            // 
+            this.panelRealTimeControls.Controls.Add(this.lblPort);
+            this.panelRealTimeControls.Controls.Add(this.comboPort);
+            this.panelRealTimeControls.Controls.Add(this.lblInterval);
+            this.panelRealTimeControls.Controls.Add(this.numInterval);
+            this.panelRealTimeControls.Controls.Add(this.btnStart);
+            this.panelRealTimeControls.Controls.Add(this.btnStop);
+            this.panelRealTimeControls.Controls.Add(this.btnReset);
+            this.panelRealTimeControls.Controls.Add(this.lblSampleTime);
+            this.panelRealTimeControls.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelRealTimeControls.Location = new System.Drawing.Point(3, 3);
+            this.panelRealTimeControls.Name = "panelRealTimeControls";
+            this.panelRealTimeControls.Size = new System.Drawing.Size(880, 36);
+            this.panelRealTimeControls.TabIndex = 0;
+            // 
+            // lblPort
+            // 
+            this.lblPort.AutoSize = true;
+            this.lblPort.Location = new System.Drawing.Point(8, 11);
+            this.lblPort.Name = "lblPort";
+            this.lblPort.Size = new System.Drawing.Size(29, 13);
+            this.lblPort.TabIndex = 0;
+            this.lblPort.Text = "Port:";
+            // 
+            // comboPort
+            // 
+            this.comboPort.FormattingEnabled = true;
+            this.comboPort.Location = new System.Drawing.Point(43, 7);
+            this.comboPort.Name = "comboPort";
+            this.comboPort.Size = new System.Drawing.Size(160, 21);
+            this.comboPort.TabIndex = 1;
+            this.comboPort.TextChanged += new System.EventHandler(this.comboPort_TextChanged);
+            // 
+            // lblInterval
+            // 
+            this.lblInterval.AutoSize = true;
+            this.lblInterval.Location = new System.Drawing.Point(220, 11);
+            this.lblInterval.Name = "lblInterval";
+            this.lblInterval.Size = new System.Drawing.Size(66, 13);
+            this.lblInterval.TabIndex = 2;
+            this.lblInterval.Text = "Interval (s):";
+            // 
+            // numInterval
+            // 
+            this.numInterval.Location = new System.Drawing.Point(292, 8);
+            this.numInterval.Maximum = new decimal(new int[] {
+            3600,
+            0,
+            0,
+            0});
+            this.numInterval.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numInterval.Name = "numInterval";
+            this.numInterval.Size = new System.Drawing.Size(56, 20);
+            this.numInterval.TabIndex = 3;
+            this.numInterval.Value = new decimal(new int[] {
+            2,
+            0,
+            0,
+            0});
+            this.numInterval.ValueChanged += new System.EventHandler(this.numInterval_ValueChanged);
+            // 
+            // btnStart
+            // 
+            this.btnStart.Location = new System.Drawing.Point(364, 6);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new System.Drawing.Size(72, 23);
+            this.btnStart.TabIndex = 4;
+            this.btnStart.Text = "Start";
+            this.btnStart.UseVisualStyleBackColor = true;
+            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
+            // 
+            // btnStop
+            // 
+            this.btnStop.Enabled = false;
+            this.btnStop.Location = new System.Drawing.Point(442, 6);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new System.Drawing.Size(72, 23);
+            this.btnStop.TabIndex = 5;
+            this.btnStop.Text = "Stop";
+            this.btnStop.UseVisualStyleBackColor = true;
+            this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
+            // 
+            // btnReset
+            // 
+            this.btnReset.Location = new System.Drawing.Point(520, 6);
+            this.btnReset.Name = "btnReset";
+            this.btnReset.Size = new System.Drawing.Size(72, 23);
+            this.btnReset.TabIndex = 6;
+            this.btnReset.Text = "Reset";
+            this.btnReset.UseVisualStyleBackColor = true;
+            this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
+            // 
+            // lblSampleTime
+            // 
+            this.lblSampleTime.AutoSize = true;
+            this.lblSampleTime.Location = new System.Drawing.Point(610, 11);
+            this.lblSampleTime.Name = "lblSampleTime";
+            this.lblSampleTime.Size = new System.Drawing.Size(0, 13);
+            this.lblSampleTime.TabIndex = 7;
             // 
             // tabData
             // 
@@ -107,6 +248,10 @@ namespace DalteVo.Kestrel.Communicator
             this.Text = "DalteVo Kestrel Communicator";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.tabMain.ResumeLayout(false);
+            this.tabRealTime.ResumeLayout(false);
+            this.panelRealTimeControls.ResumeLayout(false);
+            this.panelRealTimeControls.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numInterval)).EndInit();
             this.tabData.ResumeLayout(false);
             this.tabData.PerformLayout();
             this.statusStrip.ResumeLayout(false);
@@ -118,6 +263,17 @@ namespace DalteVo.Kestrel.Communicator
         #endregion
 
         private System.Windows.Forms.TabControl tabMain;
+        private System.Windows.Forms.TabPage tabRealTime;
+        private System.Windows.Forms.FlowLayoutPanel flowTiles;
+        private System.Windows.Forms.Panel panelRealTimeControls;
+        private System.Windows.Forms.Label lblPort;
+        private System.Windows.Forms.ComboBox comboPort;
+        private System.Windows.Forms.Label lblInterval;
+        private System.Windows.Forms.NumericUpDown numInterval;
+        private System.Windows.Forms.Button btnStart;
+        private System.Windows.Forms.Button btnStop;
+        private System.Windows.Forms.Button btnReset;
+        private System.Windows.Forms.Label lblSampleTime;
         private System.Windows.Forms.TabPage tabData;
         private DalteVo.Kestrel.Communicator.KestrelChart kestrelChart;
         private System.Windows.Forms.Label lblRemarks;
