@@ -17,6 +17,11 @@ namespace DalteVo.Kestrel.Communicator
 
         private void InitializeComponent()
         {
+            this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.menuDevice = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDownload = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuChart = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuChartSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.tabMain = new System.Windows.Forms.TabControl();
             this.tabRealTime = new System.Windows.Forms.TabPage();
             this.flowTiles = new System.Windows.Forms.FlowLayoutPanel();
@@ -35,6 +40,7 @@ namespace DalteVo.Kestrel.Communicator
             this.txtRemarks = new System.Windows.Forms.TextBox();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.menuStrip.SuspendLayout();
             this.tabMain.SuspendLayout();
             this.tabRealTime.SuspendLayout();
             this.panelRealTimeControls.SuspendLayout();
@@ -43,15 +49,56 @@ namespace DalteVo.Kestrel.Communicator
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
             // 
+            // menuStrip
+            // 
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuDevice,
+            this.menuChart});
+            this.menuStrip.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip.Name = "menuStrip";
+            this.menuStrip.Size = new System.Drawing.Size(894, 24);
+            this.menuStrip.TabIndex = 2;
+            // 
+            // menuDevice
+            // 
+            this.menuDevice.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuDownload});
+            this.menuDevice.Name = "menuDevice";
+            this.menuDevice.Size = new System.Drawing.Size(54, 20);
+            this.menuDevice.Text = "&Device";
+            // 
+            // menuDownload
+            // 
+            this.menuDownload.Name = "menuDownload";
+            this.menuDownload.Size = new System.Drawing.Size(180, 22);
+            this.menuDownload.Text = "&Download";
+            this.menuDownload.Click += new System.EventHandler(this.menuDownload_Click);
+            // 
+            // menuChart
+            // 
+            this.menuChart.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuChartSettings});
+            this.menuChart.Name = "menuChart";
+            this.menuChart.Size = new System.Drawing.Size(48, 20);
+            this.menuChart.Text = "&Chart";
+            // 
+            // menuChartSettings
+            // 
+            this.menuChartSettings.Enabled = false;
+            this.menuChartSettings.Name = "menuChartSettings";
+            this.menuChartSettings.Size = new System.Drawing.Size(180, 22);
+            this.menuChartSettings.Text = "&Settings...";
+            this.menuChartSettings.Click += new System.EventHandler(this.menuChartSettings_Click);
+            // 
             // tabMain
             // 
             this.tabMain.Controls.Add(this.tabRealTime);
             this.tabMain.Controls.Add(this.tabData);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabMain.Location = new System.Drawing.Point(0, 0);
+            this.tabMain.Location = new System.Drawing.Point(0, 24);
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
-            this.tabMain.Size = new System.Drawing.Size(894, 779);
+            this.tabMain.Size = new System.Drawing.Size(894, 755);
             this.tabMain.TabIndex = 0;
             // 
             // tabRealTime
@@ -219,6 +266,7 @@ namespace DalteVo.Kestrel.Communicator
             this.txtRemarks.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtRemarks.Size = new System.Drawing.Size(880, 75);
             this.txtRemarks.TabIndex = 2;
+            this.txtRemarks.TextChanged += new System.EventHandler(this.txtRemarks_TextChanged);
             // 
             // statusStrip
             // 
@@ -243,10 +291,14 @@ namespace DalteVo.Kestrel.Communicator
             this.ClientSize = new System.Drawing.Size(894, 801);
             this.Controls.Add(this.tabMain);
             this.Controls.Add(this.statusStrip);
+            this.Controls.Add(this.menuStrip);
+            this.MainMenuStrip = this.menuStrip;
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "DalteVo Kestrel Communicator";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+            this.menuStrip.ResumeLayout(false);
+            this.menuStrip.PerformLayout();
             this.tabMain.ResumeLayout(false);
             this.tabRealTime.ResumeLayout(false);
             this.panelRealTimeControls.ResumeLayout(false);
@@ -262,6 +314,11 @@ namespace DalteVo.Kestrel.Communicator
 
         #endregion
 
+        private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem menuDevice;
+        private System.Windows.Forms.ToolStripMenuItem menuDownload;
+        private System.Windows.Forms.ToolStripMenuItem menuChart;
+        private System.Windows.Forms.ToolStripMenuItem menuChartSettings;
         private System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.TabPage tabRealTime;
         private System.Windows.Forms.FlowLayoutPanel flowTiles;

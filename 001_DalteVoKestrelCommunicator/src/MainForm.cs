@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Threading;
 using System.Windows.Forms;
 using DalteVo.Kestrel.Communicator.Properties;
 using DalteVo.Kestrel.Communicator.usercontrols;
@@ -8,8 +9,8 @@ using DalteVo.Kestrel.Communicator.usercontrols;
 namespace DalteVo.Kestrel.Communicator
 {
     /// <summary>
-    /// The main window: the meter's readings in real time, the logged data's chart with its remarks,
-    /// and a status line.
+    /// The main window: the meter's readings in real time, the download of its memory, the logged
+    /// data's chart with its remarks, and a status line.
     /// </summary>
     public partial class MainForm : Form
     {
@@ -17,6 +18,12 @@ namespace DalteVo.Kestrel.Communicator
         /// Set when the window closes, so the sampling threads stop and none is started again.
         /// </summary>
         public static bool ApplicationClosing;
+
+        /// <summary>
+        /// The logged data on show, and the chart settings that draw it.
+        /// </summary>
+        private KestrelMemory memory;
+        private ChartSettings chartSettings;
 
         private RealTimeSampling realTimeSampling = new RealTimeSampling();
         private bool sampling;
@@ -186,6 +193,97 @@ namespace DalteVo.Kestrel.Communicator
                 old.Dispose();
             }
             tiles[key] = tile;
+        }
+
+        private void menuDownload_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Download(new UploadDialog());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, "Download", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Reads the meter's memory on a worker thread while the dialog shows, and shows it. On cancel
+        /// the data shown before stays; an error is thrown on.
+        /// </summary>
+        internal void Download(UploadDialog uploadDialog)
+        {
+            StopRealTime();
+
+            KestrelMemory downloaded = null;
+            Exception error = null;
+            Thread worker = new Thread(delegate ()
+            {
+                try
+                {
+                    using (IOManager manager = new IOManager(Settings.Default.port))
+                    {
+                        downloaded = manager.ReadMemory(uploadDialog);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            uploadDialog.Shown += delegate
+            {
+                worker.Start();
+                while (worker.IsAlive)
+                {
+                    worker.Join(100);
+                    Application.DoEvents();
+                }
+                uploadDialog.Close();
+            };
+            uploadDialog.ShowDialog(this);
+            uploadDialog.Dispose();
+
+            if (error != null)
+            {
+                throw error;
+            }
+            if (downloaded != null)
+            {
+                ShowMemory(downloaded);
+            }
+        }
+
+        /// <summary>
+        /// Makes the data the current one: its chart, drawn at once, and its remarks.
+        /// </summary>
+        private void ShowMemory(KestrelMemory newMemory)
+        {
+            memory = newMemory;
+            if (chartSettings != null)
+            {
+                chartSettings.Dispose();
+            }
+            chartSettings = new ChartSettings(memory, kestrelChart, memory.IntervalSet);
+            chartSettings.RenderChart();
+            txtRemarks.Text = memory.Remarks;
+            menuChartSettings.Enabled = true;
+            tabMain.SelectedTab = tabData;
+        }
+
+        private void txtRemarks_TextChanged(object sender, EventArgs e)
+        {
+            // Under Mono the box ends its lines with "\n"; the remarks keep "\r\n", as LoadFromXml
+            // gives them, so that the chart title is their first line.
+            if (memory != null)
+            {
+                memory.Remarks = txtRemarks.Text.Replace("\r\n", "\n").Replace("\n", "\r\n");
+            }
+        }
+
+        private void menuChartSettings_Click(object sender, EventArgs e)
+        {
+            chartSettings.ShowDialog(this);
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace DalteVo.Kestrel.Communicator
 {
-    public class UploadDialog : Form
+    public class UploadDialog : Form, ICallback
     {
         /// <summary>
         /// Never reset once set, so each read needs a fresh dialog.
@@ -26,6 +26,14 @@ namespace DalteVo.Kestrel.Communicator
             {
                 return isCancelled;
             }
+        }
+
+        /// <summary>
+        /// The reading code's poll of the cancel flag.
+        /// </summary>
+        public bool CancelRequested()
+        {
+            return isCancelled;
         }
 
         /// <summary>
