@@ -82,7 +82,8 @@ def main():
     tty.setraw(slave)
     if os.path.lexists(args.path):
         os.remove(args.path)
-    os.symlink(os.ttyname(slave), args.path)
+    tty_name = os.ttyname(slave)
+    os.symlink(tty_name, args.path)
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     print("Kestrel meter stand-in on %s" % args.path, flush=True)
 
@@ -102,7 +103,8 @@ def main():
     except KeyboardInterrupt:
         pass
     finally:
-        os.remove(args.path)
+        if os.path.islink(args.path) and os.readlink(args.path) == tty_name:
+            os.remove(args.path)
 
 
 if __name__ == "__main__":
