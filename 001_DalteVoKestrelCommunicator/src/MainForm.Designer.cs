@@ -18,6 +18,12 @@ namespace DalteVo.Kestrel.Communicator
         private void InitializeComponent()
         {
             this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.menuFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSaveAs = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSaveChartImage = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFileSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.menuExit = new System.Windows.Forms.ToolStripMenuItem();
             this.menuDevice = new System.Windows.Forms.ToolStripMenuItem();
             this.menuDownload = new System.Windows.Forms.ToolStripMenuItem();
             this.menuChart = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,12 +58,60 @@ namespace DalteVo.Kestrel.Communicator
             // menuStrip
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuFile,
             this.menuDevice,
             this.menuChart});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(894, 24);
             this.menuStrip.TabIndex = 2;
+            // 
+            // menuFile
+            // 
+            this.menuFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuOpen,
+            this.menuSaveAs,
+            this.menuSaveChartImage,
+            this.menuFileSeparator,
+            this.menuExit});
+            this.menuFile.Name = "menuFile";
+            this.menuFile.Size = new System.Drawing.Size(37, 20);
+            this.menuFile.Text = "&File";
+            // 
+            // menuOpen
+            // 
+            this.menuOpen.Name = "menuOpen";
+            this.menuOpen.Size = new System.Drawing.Size(180, 22);
+            this.menuOpen.Text = "&Open...";
+            this.menuOpen.Click += new System.EventHandler(this.menuOpen_Click);
+            // 
+            // menuSaveAs
+            // 
+            this.menuSaveAs.Enabled = false;
+            this.menuSaveAs.Name = "menuSaveAs";
+            this.menuSaveAs.Size = new System.Drawing.Size(180, 22);
+            this.menuSaveAs.Text = "Save &As...";
+            this.menuSaveAs.Click += new System.EventHandler(this.menuSaveAs_Click);
+            // 
+            // menuSaveChartImage
+            // 
+            this.menuSaveChartImage.Enabled = false;
+            this.menuSaveChartImage.Name = "menuSaveChartImage";
+            this.menuSaveChartImage.Size = new System.Drawing.Size(180, 22);
+            this.menuSaveChartImage.Text = "Save Chart &Image...";
+            this.menuSaveChartImage.Click += new System.EventHandler(this.menuSaveChartImage_Click);
+            // 
+            // menuFileSeparator
+            // 
+            this.menuFileSeparator.Name = "menuFileSeparator";
+            this.menuFileSeparator.Size = new System.Drawing.Size(177, 6);
+            // 
+            // menuExit
+            // 
+            this.menuExit.Name = "menuExit";
+            this.menuExit.Size = new System.Drawing.Size(180, 22);
+            this.menuExit.Text = "E&xit";
+            this.menuExit.Click += new System.EventHandler(this.menuExit_Click);
             // 
             // menuDevice
             // 
@@ -315,6 +369,12 @@ namespace DalteVo.Kestrel.Communicator
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem menuFile;
+        private System.Windows.Forms.ToolStripMenuItem menuOpen;
+        private System.Windows.Forms.ToolStripMenuItem menuSaveAs;
+        private System.Windows.Forms.ToolStripMenuItem menuSaveChartImage;
+        private System.Windows.Forms.ToolStripSeparator menuFileSeparator;
+        private System.Windows.Forms.ToolStripMenuItem menuExit;
         private System.Windows.Forms.ToolStripMenuItem menuDevice;
         private System.Windows.Forms.ToolStripMenuItem menuDownload;
         private System.Windows.Forms.ToolStripMenuItem menuChart;

@@ -10,7 +10,7 @@ namespace DalteVo.Kestrel.Communicator
 {
     /// <summary>
     /// The main window: the meter's readings in real time, the download of its memory, the logged
-    /// data's chart with its remarks, and a status line.
+    /// data's chart with its remarks, the data and chart files, and a status line.
     /// </summary>
     public partial class MainForm : Form
     {
@@ -24,6 +24,11 @@ namespace DalteVo.Kestrel.Communicator
         /// </summary>
         private KestrelMemory memory;
         private ChartSettings chartSettings;
+
+        /// <summary>
+        /// The export prompt's "Do not ask again", kept while the program runs.
+        /// </summary>
+        private bool dontAskAgain;
 
         private RealTimeSampling realTimeSampling = new RealTimeSampling();
         private bool sampling;
@@ -268,6 +273,8 @@ namespace DalteVo.Kestrel.Communicator
             chartSettings.RenderChart();
             txtRemarks.Text = memory.Remarks;
             menuChartSettings.Enabled = true;
+            menuSaveAs.Enabled = true;
+            menuSaveChartImage.Enabled = true;
             tabMain.SelectedTab = tabData;
         }
 
@@ -284,6 +291,110 @@ namespace DalteVo.Kestrel.Communicator
         private void menuChartSettings_Click(object sender, EventArgs e)
         {
             chartSettings.ShowDialog(this);
+        }
+
+        private void menuOpen_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "XML (*.xml)|*.xml";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    try
+                    {
+                        OpenData(dialog.FileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message, "Open", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+        internal void OpenData(string fileName)
+        {
+            ShowMemory(KestrelMemory.LoadFromXml(fileName));
+        }
+
+        private void menuSaveAs_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "XML (*.xml)|*.xml|CSV (*.csv)|*.csv|Text (*.txt)|*.txt";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    try
+                    {
+                        SaveData(dialog.FileName, dialog.FilterIndex);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message, "Save As", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the data as XML (filter 1, the format that opens again), CSV (2) or text (3). Before
+        /// CSV or text the export prompt shows, unless it was told not to ask again.
+        /// </summary>
+        internal void SaveData(string fileName, int filterIndex)
+        {
+            if (filterIndex == 1)
+            {
+                memory.SaveToXml(fileName);
+                return;
+            }
+            if (!dontAskAgain)
+            {
+                using (FileExportPromptDlg prompt = new FileExportPromptDlg())
+                {
+                    prompt.ShowDialog(this);
+                    dontAskAgain = prompt.dontAskAgain;
+                }
+            }
+            if (filterIndex == 2)
+            {
+                memory.IntervalSet.SaveToCsv(fileName);
+            }
+            else
+            {
+                memory.IntervalSet.SaveToTxt(fileName);
+            }
+        }
+
+        private void menuSaveChartImage_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "PNG (*.png)|*.png|BMP (*.bmp)|*.bmp|GIF (*.gif)|*.gif|JPEG (*.jpeg)|*.jpeg|TIFF (*.tiff)|*.tiff|EMF (*.emf)|*.emf";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    try
+                    {
+                        SaveChartImage(dialog.FileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message, "Save Chart Image", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The active chart saves itself in the format of the file's extension.
+        /// </summary>
+        internal void SaveChartImage(string fileName)
+        {
+            chartSettings.ActiveChart.SaveAsImage(fileName, Utils.GetImageFormat(fileName));
+        }
+
+        private void menuExit_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
