@@ -48,6 +48,7 @@ namespace DalteVo.Kestrel.Tests
 				Assert.IsType<datapoint>(tiles.Controls[0]);
 				Assert.Equal("1.2 2.3 3.1", Find<Label>(tiles.Controls[0], "lblMinValue").Text + " "
 					+ Find<Label>(tiles.Controls[0], "lblAvgValue").Text + " " + Find<Label>(tiles.Controls[0], "lblMaxValue").Text);
+				Assert.Equal("°C", Find<Label>(tiles.Controls[1], "lblUnit").Text);
 				Assert.Equal("ENE", ((direction)tiles.Controls[10]).CurrentDirection);
 				Assert.Equal('S', RealTimeSampling.Command);
 

@@ -38,7 +38,8 @@ namespace DalteVo.Kestrel.Communicator.usercontrols
             string format = "F" + (dot < 0 ? 0 : point.CurrentValueString.Length - dot - 1);
 
             lblName.Text = point.Name;
-            lblUnit.Text = point.Unit;
+            // The meter sends the degree sign as '?', as in its memory dump: shown by IOManager.ReadMemory's rule.
+            lblUnit.Text = point.Unit.StartsWith("?") ? "°" + point.Unit.Substring(1) : point.Unit == "w/m?" ? "w/m²" : point.Unit;
             lblCurrentValue.Text = point.CurrentValueString;
             lblMinValue.Text = point.Min.ToString(format);
             lblAvgValue.Text = point.Avg.ToString(format);
