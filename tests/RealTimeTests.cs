@@ -105,14 +105,16 @@ namespace DalteVo.Kestrel.Tests
 
 			analyzer.ParseResponse('O', "849434400,2.5,21.4,44.8,1013.0,35", "12/01/2026 10:00:02 AM");
 			Assert.Same(speed, shown["WS"]);
-			Assert.Equal(1.2, speed.Min);
-			Assert.Equal(2.5, speed.Max);
+			// The unit went from m/s to none, so the statistics in m/s are dropped.
 			Assert.Equal(String.Empty, speed.Unit);
-			Assert.Equal(849434400, ((RealTimeDataPoint)shown["DT"]).CurrentValue);
-
-			analyzer.Reset();
 			Assert.True(double.IsNaN(speed.CurrentValue));
 			Assert.Equal(double.PositiveInfinity, speed.Min);
+			RealTimeDataPoint seconds = (RealTimeDataPoint)shown["DT"];
+			Assert.Equal(849434400, seconds.CurrentValue);
+
+			analyzer.Reset();
+			Assert.True(double.IsNaN(seconds.CurrentValue));
+			Assert.Equal(double.PositiveInfinity, seconds.Min);
 		}
 
 		[Fact]

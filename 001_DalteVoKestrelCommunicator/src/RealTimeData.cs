@@ -102,16 +102,17 @@ namespace DalteVo.Kestrel.Communicator
         /// <param name="unit">Unit designator for the value</param>
         public void SetValue(string value, string unit)
         {
+            string previousUnit = _unit;
             _currentValueString = value;
             _unit = unit;
 
             // A value that does not parse under invariant-culture float rules (decimal point,
-            // optional exponent) discards all statistics gathered so far rather than being
-            // skipped. The new unit is kept, but Reset also blanks CurrentValueString and sets
-            // CurrentValue to NaN.
+            // optional exponent), or a unit other than the previous sample's, discards all
+            // statistics gathered so far rather than being skipped. The new unit is kept, but
+            // Reset also blanks CurrentValueString and sets CurrentValue to NaN.
             if (!double.TryParse(value, System.Globalization.NumberStyles.Float,
                 System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out _currentvalue) ||
-                unit.ToLower() != _unit.ToLower())
+                (previousUnit != null && unit.ToLower() != previousUnit.ToLower()))
             {
                 Reset();
                 return;
