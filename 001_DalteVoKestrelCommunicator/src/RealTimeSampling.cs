@@ -85,6 +85,9 @@ namespace DalteVo.Kestrel.Communicator
         {
             Thread endingThread;
 
+            // Cleared before the teardown thread starts, so the wait below cannot see the flag
+            // still set by an earlier teardown.
+            _controllerInitDone = false;
             // Teardown runs on its own thread while this thread keeps pumping messages, so the
             // form stays responsive while earlier threads are joined.
             endingThread = new Thread(new ThreadStart(TerminateRunningThreads));
@@ -412,7 +415,7 @@ namespace DalteVo.Kestrel.Communicator
             }
             catch (Exception ex)
             {
-                string s = ex.Message;
+                RaiseError(ex.Message);
             }
             finally
             {
