@@ -52,6 +52,20 @@ namespace DalteVo.Kestrel.Tests
 				Assert.Equal(3.1, set.Intervals[2].GetProperty(KestrelProperty.WindSpeed));
 				Assert.True(double.IsNaN(set.Intervals[2].GetProperty(KestrelProperty.HeatIndex)));
 			}
+
+			// A bearing in plain degrees: the line carries the unit as a lone '?'.
+			string memory = Path.GetTempFileName();
+			File.WriteAllText(memory, "DT,MG\ns,°\n849434400,12\n", System.Text.Encoding.GetEncoding("iso-8859-1"));
+			try
+			{
+				using (MeterStandIn meter = new MeterStandIn(false, memory))
+				using (IOManager manager = new IOManager(meter.Port))
+					Assert.Equal("s,°", String.Join(",", manager.ReadMemory(null).IntervalSet.FieldUnits));
+			}
+			finally
+			{
+				File.Delete(memory);
+			}
 		}
 
 		[Fact]

@@ -10,7 +10,7 @@ namespace DalteVo.Kestrel.Tests
 {
 	/// <summary>
 	/// Starts the meter stand-in of stubs/ on a pseudo-terminal of its own, with its memory from
-	/// stubs/kestrel-memory.csv, and stops it. The test process runs with stubs/ptyserial.so preloaded.
+	/// stubs/kestrel-memory.csv or the given file, and stops it. The test process runs with stubs/ptyserial.so preloaded.
 	/// </summary>
 	sealed class MeterStandIn : IDisposable
 	{
@@ -18,7 +18,7 @@ namespace DalteVo.Kestrel.Tests
 		readonly Process process;
 		public readonly string Port;
 
-		public MeterStandIn(bool onlyO = false)
+		public MeterStandIn(bool onlyO = false, string memory = "kestrel-memory.csv")
 		{
 			string stubs = AppDomain.CurrentDomain.BaseDirectory;
 			while (!Directory.Exists(Path.Combine(stubs, "stubs")))
@@ -26,7 +26,7 @@ namespace DalteVo.Kestrel.Tests
 			stubs = Path.Combine(stubs, "stubs");
 			Port = String.Format("/tmp/ttyKestrelTest{0}_{1}", Process.GetCurrentProcess().Id, Interlocked.Increment(ref count));
 			ProcessStartInfo start = new ProcessStartInfo("python3", String.Format("\"{0}\" {1} \"{2}\"{3}",
-				Path.Combine(stubs, "kestrel_device.py"), Port, Path.Combine(stubs, "kestrel-memory.csv"), onlyO ? " --only-o" : ""));
+				Path.Combine(stubs, "kestrel_device.py"), Port, Path.Combine(stubs, memory), onlyO ? " --only-o" : ""));
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
 			process = Process.Start(start);

@@ -316,7 +316,7 @@ namespace DalteVo.Kestrel
                 {
                     // A leading '?' is replaced by a degree sign, e.g. "?C" becomes "°C".
                     if (valueUnits[i][0] == '?')
-                        valueUnits[i] = "°" + valueUnits[i][1];
+                        valueUnits[i] = "°" + valueUnits[i].Substring(1);
                     else if (valueUnits[i] == "w/m?")
                         valueUnits[i] = "w/m²";
                 }
