@@ -394,14 +394,20 @@ namespace DalteVo.Kestrel
 			lock (_portLock)
 			{
 				port.ReadTimeout = readtimeout;
-				FastSynchronize();
+				try
+				{
+					FastSynchronize();
 
-				port.Write( commandStr );
-				// Skips the echo; the reading is the next line.
-				port.ReadTo( "O\r\n" );
-				receivedStr = port.ReadTo( "\r\n" ) ;
-				Expect('>');
-				port.ReadTimeout = backupTimeout;
+					port.Write( commandStr );
+					// Skips the echo; the reading is the next line.
+					port.ReadTo( "O\r\n" );
+					receivedStr = port.ReadTo( "\r\n" ) ;
+					Expect('>');
+				}
+				finally
+				{
+					port.ReadTimeout = backupTimeout;
+				}
 			}
 
 			return receivedStr;
@@ -416,21 +422,27 @@ namespace DalteVo.Kestrel
 			lock (_portLock)
 			{
 				port.ReadTimeout = readtimeout;
-				FastSynchronize();
+				try
+				{
+					FastSynchronize();
 
-				port.Write( commandStr );
-				port.ReadTo( "S\r\n" );
-				Expect('>');
-				Expect(' ');
-				// The three reply lines are joined with AppendLine.
-				receivedStr.AppendLine( port.ReadTo( "\r" ) ) ;
-				Expect('\n');
-				receivedStr.AppendLine( port.ReadTo( "\r" ) ) ;
-				Expect('\n');
-				receivedStr.AppendLine( port.ReadTo( "\r" ) ) ;
-				Expect('\n');
-				Expect('>');
-				port.ReadTimeout = backupTimeout;
+					port.Write( commandStr );
+					port.ReadTo( "S\r\n" );
+					Expect('>');
+					Expect(' ');
+					// The three reply lines are joined with AppendLine.
+					receivedStr.AppendLine( port.ReadTo( "\r" ) ) ;
+					Expect('\n');
+					receivedStr.AppendLine( port.ReadTo( "\r" ) ) ;
+					Expect('\n');
+					receivedStr.AppendLine( port.ReadTo( "\r" ) ) ;
+					Expect('\n');
+					Expect('>');
+				}
+				finally
+				{
+					port.ReadTimeout = backupTimeout;
+				}
 			}
 
 			return receivedStr.ToString();
