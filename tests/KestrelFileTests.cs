@@ -33,6 +33,19 @@ namespace DalteVo.Kestrel.Tests
 				"YYYY-MM-DD HH:MM:SS,s,m/s,°C,°C",
 				"2000-01-02 00:00:00,86400,1.3,21.4,***",
 				"2000-01-02 00:01:00,86460,2.5,-3.0,19.5" }, File.ReadAllLines(file));
+
+			// A decimal comma would split each value into two columns.
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				Set().SaveToCsv(file);
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+			Assert.Equal("2000-01-02 00:01:00,86460,2.5,-3.0,19.5", File.ReadAllLines(file)[3]);
 		}
 
 		[Fact]

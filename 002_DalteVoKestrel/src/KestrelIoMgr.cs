@@ -184,9 +184,9 @@ namespace DalteVo.Kestrel
                         else
                         {
                             // The number format comes per property from KestrelProperties. It is
-                            // applied with the current culture, so a locale with a decimal comma
-                            // will split one value across two CSV columns.
-                            w.Write("," + string.Format("{0:" + KestrelProperties.PropToCsvFormat(k) + "}", d));
+                            // applied with the invariant culture, so a locale with a decimal comma
+                            // cannot split one value across two CSV columns.
+                            w.Write("," + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:" + KestrelProperties.PropToCsvFormat(k) + "}", d));
                         }
                     }
                     w.WriteLine(string.Empty);
