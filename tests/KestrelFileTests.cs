@@ -132,6 +132,8 @@ namespace DalteVo.Kestrel.Tests
 		{
 			Assert.Equal(new DateTime(2000, 1, 2), (DateTime)new NKDateTime("86400"));
 			Assert.True(new NKDateTime("60").Equals((NKDateTime)new DateTime(2000, 1, 1, 0, 1, 0)));
+			Assert.False(new NKDateTime("60").Equals(null));
+			Assert.False(new NKDateTime("60").Equals(new DateTime(2000, 1, 1, 0, 1, 0)));
 		}
 	}
 }

@@ -32,9 +32,8 @@ namespace DalteVo.Kestrel
 
 		public override bool Equals(object obj)
 		{
-			// Casting obj throws when it is not an NKDateTime, and a null obj also fails the
-			// unboxing cast.
-			return DateTime.Equals(this.DateTime, ((NKDateTime)obj).DateTime);
+			// A null obj or one of another type is not equal.
+			return obj is NKDateTime && DateTime.Equals(this.DateTime, ((NKDateTime)obj).DateTime);
 		}
 		public override int GetHashCode()
 		{
