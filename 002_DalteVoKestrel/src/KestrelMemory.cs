@@ -93,15 +93,14 @@ namespace DalteVo.Kestrel
 		}
 
 		/// <summary>
-		/// OpenOrCreate makes a missing file into an empty one, so deserialization then fails with
-		/// InvalidOperationException, and a new empty file is left behind.
+		/// A missing file throws FileNotFoundException and is not created.
 		/// </summary>
 		public static KestrelMemory LoadFromXml(string fileName)
 		{
 			FileStream fs = null;
 			try
 			{
-				fs = new FileStream(fileName, FileMode.OpenOrCreate);
+				fs = new FileStream(fileName, FileMode.Open);
 				XmlSerializer mySerializer = new XmlSerializer(typeof(KestrelMemory));
 				KestrelMemory memory = (KestrelMemory)mySerializer.Deserialize(fs);
 				// XML parsing normalises line breaks to "\n", so they are turned back to "\r\n"
