@@ -87,6 +87,7 @@ namespace DalteVo.Kestrel.Tests
 			Assert.Equal(names, loaded.IntervalSet.FieldNames);
 			Assert.Equal(2, loaded.IntervalSet.Intervals.Length);
 			Assert.Equal(new DateTime(2000, 1, 2, 0, 1, 0), loaded.IntervalSet.Intervals[1].DateTime);
+			Assert.Equal(86460, loaded.IntervalSet.Intervals[1].SecondsSince2000);
 			Assert.Equal(19.5, loaded.IntervalSet.Intervals[1].GetProperty(KestrelProperty.HeatIndex));
 		}
 

@@ -64,10 +64,13 @@ namespace DalteVo.Kestrel
 			set { secondsSince2000 = value; }
 		}
 
+		/// <summary>
+		/// Setting it also sets SecondsSince2000, which a saved XML file does not hold.
+		/// </summary>
 		public DateTime DateTime
 		{
 			get { return dateTime; }
-			set { dateTime = value; }
+			set { dateTime = value; secondsSince2000 = (long)(value - DateTime2000).TotalSeconds; }
 		}
 
 		public int[] PropertyNumbers
