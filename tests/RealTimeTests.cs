@@ -96,12 +96,13 @@ namespace DalteVo.Kestrel.Tests
 			Hashtable shown = null;
 			analyzer.DisplayData = delegate (Hashtable points, string sampleTime) { shown = points; };
 
-			analyzer.ParseResponse('S', "WS,tp\r\nm/s,?C\r\n1.2,---\r\n", "12/01/2026 10:00:00 AM");
+			analyzer.ParseResponse('S', "WS,rP\r\nm/s,mb\r\n1.2,---\r\n", "12/01/2026 10:00:00 AM");
 			RealTimeDataPoint speed = (RealTimeDataPoint)shown["WS"];
 			Assert.Equal("Wind speed", speed.Name);
 			Assert.Equal("m/s", speed.Unit);
 			Assert.Equal(1.2, speed.CurrentValue);
-			Assert.True(double.IsNaN(((RealTimeDataPoint)shown["TP"]).CurrentValue));
+			Assert.Equal("Reference pressure", ((RealTimeDataPoint)shown["rP"]).Name);
+			Assert.True(double.IsNaN(((RealTimeDataPoint)shown["rP"]).CurrentValue));
 
 			analyzer.ParseResponse('O', "849434400,2.5,21.4,44.8,1013.0,35", "12/01/2026 10:00:02 AM");
 			Assert.Same(speed, shown["WS"]);

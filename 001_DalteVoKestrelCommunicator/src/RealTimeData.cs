@@ -155,8 +155,8 @@ namespace DalteVo.Kestrel.Communicator
     class RealTimeDataAnalyzer
     {
         /// <summary>
-        /// Keyed by the upper-cased short symbol. Entries live across samples, so their statistics
-        /// accumulate.
+        /// Keyed by the short symbol as the meter sends it. Entries live across samples, so their
+        /// statistics accumulate.
         /// </summary>
         private Hashtable _datapoints;
         private SyncEvents _syncEvents;
@@ -284,22 +284,20 @@ namespace DalteVo.Kestrel.Communicator
 
         private void AddDataPoint(string lookupName, string value, string unit)
         {
-            // Upper-casing makes 'ws' and 'WS' the same reading.
-            string upperLookupName = lookupName.ToUpper();
-
-            RealTimeDataPoint datapoint = (RealTimeDataPoint)_datapoints[upperLookupName];
+            // The symbol keeps the meter's casing, as 'rA' and 'RA' are different readings.
+            RealTimeDataPoint datapoint = (RealTimeDataPoint)_datapoints[lookupName];
 
             if (datapoint == null)
             {
-                datapoint = new RealTimeDataPoint(KestrelProperties.FullNameFromShortName(upperLookupName));
+                datapoint = new RealTimeDataPoint(KestrelProperties.FullNameFromShortName(lookupName));
             }
 
             datapoint.SetValue(value, unit);
 
             // Only the first sighting inserts. Later samples update the stored object in place.
-            if (!_datapoints.Contains(upperLookupName))
+            if (!_datapoints.Contains(lookupName))
             {
-                _datapoints.Add(upperLookupName, datapoint);
+                _datapoints.Add(lookupName, datapoint);
             }
         }
 
