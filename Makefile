@@ -10,9 +10,9 @@ test: $(SHIM)
 	LD_PRELOAD=$(SHIM) xvfb-run -a dotnet test DalteVo.Kestrel.slnx
 
 run: $(SHIM)
-	dotnet build 001_DalteVoKestrelCommunicator/src
+	dotnet build DalteVo.Kestrel.Communicator
 	$(METER_STAND_IN) & trap "kill $$!" EXIT; \
-	LD_PRELOAD=$(SHIM) mono 001_DalteVoKestrelCommunicator/src/bin/Debug/net48/DalteVo.Kestrel.Communicator.exe
+	LD_PRELOAD=$(SHIM) mono DalteVo.Kestrel.Communicator/bin/Debug/net48/DalteVo.Kestrel.Communicator.exe
 
 example: $(SHIM)
 	dotnet build examples/KestrelExample
