@@ -119,11 +119,11 @@ namespace DalteVo.Kestrel
 
 					if(port.Length > 0)
 					{
-						Char l = Convert.ToChar(port.Substring(port.Length - 1, 1));
+						Char l = port[port.Length - 1];
 
-						// 48 and 57 are '0' and '9', so a trailing non-digit is cut off once, e.g.
-						// "COM12x" becomes "COM12"; other characters are kept.
-						if(l > Convert.ToChar(57) || l < Convert.ToChar(48))
+						// A trailing non-digit is cut off once, e.g. "COM12x" becomes "COM12"; other
+						// characters are kept.
+						if(l > '9' || l < '0')
 							ports[i] = port.Substring(0, port.Length - 1);
 					}
 				}
@@ -375,20 +375,16 @@ namespace DalteVo.Kestrel
 
 		public String ReadRealTimeData(char command, int readtimeout)
 		{ 
-			String receivedStr = string.Empty;
 			// Any command other than 'O' is sent as 'S'.
 			if( command == 'O' )
-				receivedStr = ReadRealTimeDataWithCommandO( readtimeout );
+				return ReadRealTimeDataWithCommandO( readtimeout );
 			else
-				receivedStr = ReadRealTimeDataWithCommandS( readtimeout );
-
-			return receivedStr;
+				return ReadRealTimeDataWithCommandS( readtimeout );
 		}
 
 		private String ReadRealTimeDataWithCommandO( int readtimeout )
 		{
 			String receivedStr = string.Empty;
-            String commandStr = string.Format("O\r");
 
 			Int32 backupTimeout = port.ReadTimeout;
 			lock (_portLock)
@@ -398,7 +394,7 @@ namespace DalteVo.Kestrel
 				{
 					FastSynchronize();
 
-					port.Write( commandStr );
+					port.Write( "O\r" );
 					// Skips the echo; the reading is the next line.
 					port.ReadTo( "O\r\n" );
 					receivedStr = port.ReadTo( "\r\n" ) ;
@@ -416,7 +412,6 @@ namespace DalteVo.Kestrel
 		private String ReadRealTimeDataWithCommandS( int readtimeout )
 		{
 			StringBuilder receivedStr = new StringBuilder();
-            String commandStr = string.Format("S\r");
 
 			Int32 backupTimeout = port.ReadTimeout;
 			lock (_portLock)
@@ -426,7 +421,7 @@ namespace DalteVo.Kestrel
 				{
 					FastSynchronize();
 
-					port.Write( commandStr );
+					port.Write( "S\r" );
 					port.ReadTo( "S\r\n" );
 					Expect('>');
 					Expect(' ');
