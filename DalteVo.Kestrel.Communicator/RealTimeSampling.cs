@@ -352,7 +352,7 @@ namespace DalteVo.Kestrel.Communicator
             }
             catch
             {
-                RaiseError("Serial Port " + Communicator.Properties.Settings.Default.port.ToString() + " not found");
+                RaiseError("Serial Port " + Communicator.Properties.Settings.Default.port + " not found");
                 return;
             }
 

@@ -24,10 +24,7 @@ namespace DalteVo.Kestrel.Communicator.usercontrols {
 
         public string Unit {
             get { return lblUnit.Text; }
-            set {
-                byte[] unitByteArray = System.Text.Encoding.Unicode.GetBytes(value);
-                lblUnit.Text = System.Text.Encoding.Unicode.GetString(unitByteArray);
-            }
+            set { lblUnit.Text = value; }
         }
 
         public string CurrentValue { get { return lblCurrentValue.Text; } set { lblCurrentValue.Text = value; } }
@@ -44,9 +41,8 @@ namespace DalteVo.Kestrel.Communicator.usercontrols {
             Unit = "°";
 
             double v;
-            bool result = Double.TryParse(value, System.Globalization.NumberStyles.Float,
-                System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out v);
-            if (!result) { return; }
+            if (!Double.TryParse(value, System.Globalization.NumberStyles.Float,
+                System.Globalization.CultureInfo.InvariantCulture.NumberFormat, out v)) { return; }
 
             // Shift by half a 22.5° sector so each point is centred on its bearing: 350 gives
             // 361.25 / 22.5 = 16.05, index 16, "N".
