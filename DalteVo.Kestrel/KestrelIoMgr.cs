@@ -147,9 +147,9 @@ namespace DalteVo.Kestrel
                 w.Write("FORMATTED DATE-TIME");
                 // fieldNames and fieldUnits are written as separate header rows. They must be the
                 // same length and in the same order, or the units will sit under the wrong names.
-                foreach(string nam in fieldNames)
+                foreach(string name in fieldNames)
                 {
-                    w.Write("," + nam);
+                    w.Write("," + name);
                 }
                 w.WriteLine(string.Empty);
                 w.Write("YYYY-MM-DD HH:MM:SS");
